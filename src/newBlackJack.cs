@@ -778,6 +778,7 @@ public class newBlackJack : MonoBehaviour {
 					Olusan[KartSiraNo]=olustur;
 					KartSiraNo++;
 					MasaKontrol=false;
+					OyuncuKontrol=true;
 
 					// Insurance is offered only when the dealer's up card deste[1] is an ace, the
 					// player's two cards differ in rank, and kasa can cover half the bet.
@@ -1002,6 +1003,8 @@ public class newBlackJack : MonoBehaviour {
 							oyunsira=4;
 						}
 						KartSiraNo=0;
+					}else{
+						MasaOtomatik=true;
 					}
 			}
 			
