@@ -108,7 +108,7 @@ namespace UnityEngine {
 
 		public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(
 			transform.position.x + (position.x - Screen.width / 2f) / PixelsPerUnit,
-			transform.position.y + (position.y - Screen.height / 2f) / PixelsPerUnit, transform.position.z), new Vector3(0, 0, 1));
+			transform.position.y + (position.y - Screen.height / 2f) / PixelsPerUnit, transform.position.z));
 
 		public Vector3 WorldToScreenPoint(Vector3 position) => new Vector3(
 			Screen.width / 2f + (position.x - transform.position.x) * PixelsPerUnit,
@@ -116,8 +116,8 @@ namespace UnityEngine {
 	}
 
 	public struct Ray {
-		public Vector3 origin, direction;
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
+		public Vector3 origin;
+		public Ray(Vector3 origin) { this.origin = origin; }
 	}
 
 	public struct RaycastHit {
