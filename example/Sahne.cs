@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -13,9 +14,13 @@ public class Sahne {
 	static readonly string[] renkler={"♠","♥","♦","♣"};
 
 	public Sahne(int? tohum=null) {
-		// A new scene starts with the script's statics as they are when the program loads.
+		// A new scene starts with the script's statics as they are when the program loads: dagit
+		// set, the rest zero. (The runtime runs a type initializer once only.)
 		PlayerLoop.Clear();
-		typeof(newBlackJack).TypeInitializer.Invoke(null,null);
+		foreach(var alan in typeof(newBlackJack).GetFields(BindingFlags.Static|BindingFlags.Public|BindingFlags.NonPublic)){
+			alan.SetValue(null,alan.FieldType.IsValueType ? Activator.CreateInstance(alan.FieldType) : null);
+		}
+		newBlackJack.dagit=true;
 		if(tohum!=null){
 			UnityEngine.Random.InitState(tohum.Value);
 		}
