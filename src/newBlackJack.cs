@@ -279,12 +279,13 @@ public class newBlackJack : MonoBehaviour {
 			PlayerPrefs.SetInt("sound", 2);
 		}
 		KartSiraNo=0;
-		if(PlayerPrefs.GetInt("ilk")>=0){
+		if(PlayerPrefs.GetInt("ilk")>=1){
 			kasa=PlayerPrefs.GetInt("kasa");
 			kasatext.text=""+kasa;
 		}else{
 			kasa=200;
 			kasatext.text=""+200;
+			PlayerPrefs.SetInt("kasa",200);
 			PlayerPrefs.SetInt("ilk",1);
 		}
 	}
@@ -526,9 +527,9 @@ public class newBlackJack : MonoBehaviour {
 	/// <summary>
 	/// Cards score by (value + 1) % 13: 1 is an ace, 0 and 10..12 count 10, and 2..9 count their
 	/// face. For example, 12 gives 0 (10 points), 0 gives 1 (ace) and 7 gives 8. Two totals are
-	/// kept: AsDeger counts aces as 11 and AssizDeger counts them as 1. The 11 version is used only
-	/// while it stays at or below 21. Example: ace then 6 gives 17/7, so 17; adding a 9 gives
-	/// 26/16, so 16.
+	/// kept: AsDeger counts aces as 11 and AssizDeger counts them as 1. When the hand holds an ace
+	/// (AsDeger is higher), one ace counts 11 while that stays at or below 21. Example: ace then 6
+	/// gives 17/7, so 17; adding a 9 gives 26/16, so 16; two aces give 22/2, so 12.
 	/// </summary>
 	void hesapla(){
 		if((deste[KartSiraNo]+1)%13 >= 10 || (deste[KartSiraNo]+1)%13 == 0){ 
@@ -544,9 +545,9 @@ public class newBlackJack : MonoBehaviour {
 			OyuncuAsDeger +=(deste[KartSiraNo]+1)%13;
 			OyuncuAssizDeger +=(deste[KartSiraNo]+1)%13;
 		}
-		if(OyuncuAsDeger <=21 && OyuncuAsDeger > OyuncuAssizDeger)
+		if(OyuncuAssizDeger+10 <=21 && OyuncuAsDeger > OyuncuAssizDeger)
 		{
-			Oyuncu=OyuncuAsDeger;
+			Oyuncu=OyuncuAssizDeger+10;
 		}
 		else
 		{
@@ -575,9 +576,9 @@ public class newBlackJack : MonoBehaviour {
 			OyuncuCiftAsDeger +=(deste[KartSiraNo]+1)%13;
 			OyuncuCiftAssizDeger +=(deste[KartSiraNo]+1)%13;
 		}
-		if(OyuncuCiftAsDeger <=21 && OyuncuCiftAsDeger > OyuncuCiftAssizDeger)
+		if(OyuncuCiftAssizDeger+10 <=21 && OyuncuCiftAsDeger > OyuncuCiftAssizDeger)
 		{
-			OyuncuCift=OyuncuCiftAsDeger;
+			OyuncuCift=OyuncuCiftAssizDeger+10;
 		}
 		else
 		{
@@ -601,9 +602,9 @@ public class newBlackJack : MonoBehaviour {
 			MasaAsDeger +=(deste[KartSiraNo]+1)%13;
 			MasaAssizDeger +=(deste[KartSiraNo]+1)%13;
 		}
-		if(MasaAsDeger <=21 && MasaAsDeger > MasaAssizDeger)
+		if(MasaAssizDeger+10 <=21 && MasaAsDeger > MasaAssizDeger)
 		{
-			masa=MasaAsDeger;
+			masa=MasaAssizDeger+10;
 		}
 		else
 		{
@@ -1300,7 +1301,7 @@ public class newBlackJack : MonoBehaviour {
 							// deducted through the same countdown as a bet.
 							bahissigorta=bahis/2;
 							kasazamankontrolazalt=true;
-							BahisDegerAzalt=bahissigorta;
+							BahisDegerAzalt+=bahissigorta;
 							azalt=true;
 							sigorta.transform.position = new Vector3(sigorta.transform.position.x,sigorta.transform.position.y, 2f);
 							Sigorta_Gec.transform.position = new Vector3(Sigorta_Gec.transform.position.x,Sigorta_Gec.transform.position.y, 2f);
@@ -1626,8 +1627,8 @@ public class newBlackJack : MonoBehaviour {
 
 		// Settlement. The stake was taken from kasa when placed and stays in bahis. A win adds
 		// bahis to kasa, and a 21 adds bahis + bahis/2 in integer math, so a 15 bet pays 22. A
-		// push changes nothing, and a loss clears bahis. Insurance pays bahissigorta * 2 when the
-		// dealer has 21.
+		// push changes nothing, and a loss clears bahis. Insurance pays bahissigorta * 2, once, when
+		// the dealer has 21.
 		if(oyunsira==4)
 		{
 			if(OyuncuCift==0){
@@ -1759,8 +1760,10 @@ public class newBlackJack : MonoBehaviour {
 					MasaAssizDeger=0;
 				}
 			}
-			// Each split hand settles separately against the dealer. puanciftkontrol counts the
-			// settled hands, and the totals reset only after both have been counted.
+			// Each split hand settles separately against the dealer, for its own stake: half of
+			// bahis, or all that is left of it once the first hand has lost. A bust hand loses
+			// whatever the dealer ends with. puanciftkontrol counts the settled hands, and the
+			// totals reset only after both have been counted.
 			if(OyuncuCift!=0)
 			{
 				if(Oyuncu>masa && Oyuncu<=21){
@@ -1771,11 +1774,11 @@ public class newBlackJack : MonoBehaviour {
 					}
 					if(Oyuncu==21){
 						puanciftkontrol+=1;
-						BahisDeger+=bahis+(bahis/2);
+						BahisDeger+=bahis/2+(bahis/4);
 						arttir=true;
 					}else{
 						puanciftkontrol+=1;
-						BahisDeger+=bahis;
+						BahisDeger+=bahis/2;
 						arttir=true;
 					}
 					Yesil_Durum1.transform.position = new Vector3(Yesil_Durum1.transform.position.x,Yesil_Durum1.transform.position.y,-1.5f);
@@ -1793,11 +1796,11 @@ public class newBlackJack : MonoBehaviour {
 					}
 					if(Oyuncu==21){
 						puanciftkontrol+=1;
-						BahisDeger+=bahis+(bahis/2);
+						BahisDeger+=bahis/2+(bahis/4);
 						arttir=true;
 					}else{
 						puanciftkontrol+=1;
-						BahisDeger+=bahis;
+						BahisDeger+=bahis/2;
 						arttir=true;
 					}
 					Yesil_Durum1.transform.position = new Vector3(Yesil_Durum1.transform.position.x,Yesil_Durum1.transform.position.y,-1.5f);
@@ -1807,7 +1810,7 @@ public class newBlackJack : MonoBehaviour {
 						kazantext1.text="Kazandın";
 					}
 				}else
-				if(Oyuncu==masa){
+				if(Oyuncu==masa && Oyuncu<=21){
 					reklamsay+=1;
 					if(reklamsay>5){
 						reklamsay=0;
@@ -1821,6 +1824,7 @@ public class newBlackJack : MonoBehaviour {
 						kasazamankontrol=true;
 						BahisDeger+=bahissigorta*2;
 						arttir=true;
+						bahissigortali=false;
 						}
 					}
 					Yesil_Durum1.transform.position = new Vector3(Yesil_Durum1.transform.position.x,Yesil_Durum1.transform.position.y,-1.5f);
@@ -1830,7 +1834,7 @@ public class newBlackJack : MonoBehaviour {
 						kazantext1.text="Berabere";
 					}
 				}else
-				if((Oyuncu<masa && masa<=21) || (Oyuncu>21 && masa<Oyuncu))
+				if((Oyuncu<masa && masa<=21) || Oyuncu>21)
 				{
 					if(masa==21)
 					{
@@ -1839,6 +1843,7 @@ public class newBlackJack : MonoBehaviour {
 							kasazamankontrol=true;
 							BahisDeger+=bahissigorta*2;
 							arttir=true;
+							bahissigortali=false;
 						}
 					}
 					Kirmizi_Durum1.transform.position = new Vector3(Kirmizi_Durum1.transform.position.x,Kirmizi_Durum1.transform.position.y,-1.5f);
@@ -1863,11 +1868,11 @@ public class newBlackJack : MonoBehaviour {
 					}
 					if(OyuncuCift==21){
 						puanciftkontrol+=1;
-						BahisDeger+=bahis+(bahis/2);
+						BahisDeger+=ciftekayip ? bahis+(bahis/2) : bahis/2+(bahis/4);
 						arttir=true;
 					}else{
 						puanciftkontrol+=1;
-						BahisDeger+=bahis;
+						BahisDeger+=ciftekayip ? bahis : bahis/2;
 						arttir=true;
 					}
 					Yesil_Durum.transform.position = new Vector3(Yesil_Durum.transform.position.x,Yesil_Durum.transform.position.y,-1.5f);
@@ -1885,11 +1890,11 @@ public class newBlackJack : MonoBehaviour {
 					}
 					if(OyuncuCift==21){
 						puanciftkontrol+=1;
-						BahisDeger+=bahis+(bahis/2);
+						BahisDeger+=ciftekayip ? bahis+(bahis/2) : bahis/2+(bahis/4);
 						arttir=true;
 					}else{
 						puanciftkontrol+=1;
-						BahisDeger+=bahis;
+						BahisDeger+=ciftekayip ? bahis : bahis/2;
 						arttir=true;
 					}
 					Yesil_Durum.transform.position = new Vector3(Yesil_Durum.transform.position.x,Yesil_Durum.transform.position.y,-1.5f);
@@ -1899,7 +1904,7 @@ public class newBlackJack : MonoBehaviour {
 					kazantext.text="Kazandın";
 					}
 				}else
-				if(OyuncuCift==masa){
+				if(OyuncuCift==masa && OyuncuCift<=21){
 					reklamsay+=1;
 					if(reklamsay>5){
 						reklamsay=0;
@@ -1922,7 +1927,7 @@ public class newBlackJack : MonoBehaviour {
 					kazantext.text="Berabere";
 					}
 				}else
-				if((OyuncuCift<masa && masa<=21) || (OyuncuCift>21 && masa<OyuncuCift))
+				if((OyuncuCift<masa && masa<=21) || OyuncuCift>21)
 				{
 					reklamsay+=1;
 					if(reklamsay>5){
@@ -1978,9 +1983,11 @@ public class newBlackJack : MonoBehaviour {
 				OyuncuCiftAssizDeger=0;
 				puanciftkontrol=0;
 			}
-			// Zeroed totals mark the hand as settled, so the table returns to idle (oyunsira 0).
+			// Zeroed totals mark the hand as settled, so the table returns to idle (oyunsira 0). The
+			// balance is saved as a countdown's end saves it, since a lost stake counts nothing down.
 			if(masa==0 && Oyuncu==0){
 				oyunsira=0;
+				PlayerPrefs.SetInt("kasa", kasa+bahis);
 			}
 		}
 

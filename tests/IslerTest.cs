@@ -37,7 +37,7 @@ public class IslerTest {
 
 	[Fact]
 	public void Izlenen_video_kasayi_200_yapar() {
-		using var m=new Masa();
+		using var m=new Masa(0);
 		m.KasayiBitir();
 		var tablo=m.Dokun("ad_reklam");
 		Assert.Contains("(ad) rewardedVideo shown: Finished",m.cikti.ToString());
@@ -86,6 +86,7 @@ public class IslerTest {
 		Assert.Contains("dealer 17: 10♠ 7♠\nplayer 26: 10♠ 6♠ Q♠\n",tablo);
 		Assert.Contains("panels: Kaybettin",tablo);
 		Assert.StartsWith("Kasa : 90   bet 0",tablo);
+		Assert.Equal(90,PlayerPrefs.GetInt("kasa"));
 	}
 
 	[Fact]
@@ -124,6 +125,11 @@ public class IslerTest {
 		Assert.Contains("dealer 19: 10♠ 9♠\n",tablo);
 		Assert.Contains("panels: Kazandın | alt: Kaybettin",tablo);
 		Assert.StartsWith("Kasa : 90   bet 10",tablo);
+		m.Deste(8,10,8,0,10,3,9,7);
+		tablo=m.Dokun("dagit","bol","kartcek","dur","kartcek","kartcek","dur");
+		Assert.Contains("dealer 17: 10♠ 7♠\n",tablo);
+		Assert.Contains("panels: Kazandın | alt: Kazandın",tablo);
+		Assert.StartsWith("Kasa : 100   bet 20",tablo);
 	}
 
 	[Fact]
@@ -136,6 +142,11 @@ public class IslerTest {
 		Assert.Contains("dealer 21: A♠ K♠\n",tablo);
 		Assert.Contains("panels: Kaybettin | BlackJack (masa)",tablo);
 		Assert.StartsWith("Kasa : 90   bet 0",tablo);
+		m.Dagit(new[]{"10"},8,1,8,0,0);
+		Assert.StartsWith("Kasa : 60   bet 20",m.Dokun("bol","sigortala"));
+		tablo=m.Dokun("dur","dur");
+		Assert.Contains("panels: Kaybettin | alt: Kaybettin | BlackJack (masa)",tablo);
+		Assert.StartsWith("Kasa : 80   bet 0",tablo);
 	}
 
 	[Fact]

@@ -8,6 +8,9 @@ public class KurallarTest {
 	public void Ilk_acilis_turkce_baslar_ve_sesi_acik_kaydeder() {
 		using var m=new Masa();
 		Assert.Contains("(notification) every 24 h: BlackJack: Bahse var mısın?",m.cikti.ToString());
+		Assert.StartsWith("Kasa : 200   bet 0",m.sahne.Tablo());
+		m.Baslat();
+		Assert.StartsWith("Kasa : 200   bet 0",m.sahne.Tablo());
 		Assert.Equal(2,PlayerPrefs.GetInt("sound"));
 		Assert.Contains("dagit (Dağıt)",m.sahne.Tablo());
 		Assert.Contains("settings: table zemin 1, sound on, language tr",m.Dokun("ayarlar"));
@@ -16,8 +19,12 @@ public class KurallarTest {
 	[Fact]
 	public void As_21i_gecmedikce_11_sayilir_sonra_1() {
 		using var m=new Masa(100);
-		Assert.Contains("player 17: A♠ 6♠",m.Dagit(new[]{"10"},1,10,6,0,9));
-		Assert.Contains("player 16: A♠ 6♠ 9♠",m.Dokun("kartcek"));
+		Assert.Contains("player 16: A♠ 5♠",m.Dagit(new[]{"10"},1,5,5,0,1,9,1,1));
+		Assert.Contains("player 17: A♠ 5♠ A♠",m.Dokun("kartcek"));
+		Assert.Contains("player 16: A♠ 5♠ A♠ 9♠",m.Dokun("kartcek"));
+		Assert.Contains("dealer 17: 5♠ A♠ A♠\n",m.Dokun("dur"));
+		m.Dagit(new[]{"10"},1,10,1,0,1);
+		Assert.Contains("player 12: A♠ A♠",m.Dokun("bol","dur","kartcek"));
 	}
 
 	[Fact]
@@ -36,7 +43,7 @@ public class KurallarTest {
 
 	[Fact]
 	public void Atlanan_video_bonus_vermez() {
-		using var m=new Masa();
+		using var m=new Masa(0);
 		m.KasayiBitir();
 		Advertisement.result=ShowResult.Skipped;
 		try{
@@ -54,6 +61,31 @@ public class KurallarTest {
 		var tablo=m.Dagit(new[]{"50","10"},8,10,8,0);
 		Assert.DoesNotContain("bol",tablo);
 		Assert.Contains("kartcek (Kart Çek) · dur (Dur)",tablo);
+	}
+
+	[Fact]
+	public void Bolunen_elin_batani_krupiye_batsa_da_kaybeder() {
+		using var m=new Masa(100);
+		m.Dagit(new[]{"10"},8,10,8,0,10,5,10,6,10);
+		var tablo=m.Dokun("bol","kartcek","kartcek","kartcek","dur");
+		Assert.Contains("dealer 26: 10♠ 6♠ 10♠\nplayer 18: 8♠ 10♠\nsplit 23: 8♠ 10♠ 5♠\n",tablo);
+		Assert.Contains("panels: Kazandın | alt: Kaybettin",tablo);
+		Assert.StartsWith("Kasa : 90   bet 10",tablo);
+		m.Deste(8,10,8,0,10,4,10,6,6);
+		tablo=m.Dokun("dagit","bol","kartcek","kartcek","kartcek","dur");
+		Assert.Contains("dealer 22: 10♠ 6♠ 6♠\n",tablo);
+		Assert.Contains("panels: Kazandın | alt: Kaybettin",tablo);
+		Assert.StartsWith("Kasa : 90   bet 10",tablo);
+		m.Deste(8,10,8,0,10,2,10,4,6,10);
+		tablo=m.Dokun("dagit","bol","kartcek","kartcek","dur","kartcek","kartcek");
+		Assert.Contains("dealer 26: 10♠ 6♠ 10♠\nplayer 22: 8♠ 10♠ 4♠\nsplit 20: 8♠ 10♠ 2♠\n",tablo);
+		Assert.Contains("panels: Kaybettin | alt: Kazandın",tablo);
+		Assert.StartsWith("Kasa : 90   bet 10",tablo);
+		m.Deste(8,10,8,0,10,2,10,4,6,6);
+		tablo=m.Dokun("dagit","bol","kartcek","kartcek","dur","kartcek","kartcek");
+		Assert.Contains("dealer 22: 10♠ 6♠ 6♠\n",tablo);
+		Assert.Contains("panels: Kaybettin | alt: Kazandın",tablo);
+		Assert.StartsWith("Kasa : 90   bet 10",tablo);
 	}
 
 	[Fact]

@@ -15,10 +15,12 @@ public class Masa : IDisposable {
 	/// <summary>Rank r (1 ace .. 10, 11 jack, 12 queen, 0 king) as a deger index of the first suit.</summary>
 	public static int K(int r) => (r+12)%13;
 
-	public Masa(int kasa=0,int kare=240) {
+	/// <summary>A returning player's balance, or with none a first start on a new install.</summary>
+	public Masa(int? kasa=null,int kare=240) {
 		PlayerPrefs.path=Path.GetTempFileName();
-		if(kasa>0){
-			PlayerPrefs.SetInt("kasa",kasa);
+		if(kasa!=null){
+			PlayerPrefs.SetInt("ilk",1);
+			PlayerPrefs.SetInt("kasa",kasa.Value);
 		}
 		Console.SetOut(cikti);
 		Baslat(kare);
