@@ -952,9 +952,6 @@ public class newBlackJack : MonoBehaviour {
 				Sigorta_Gec.transform.position = new Vector3(Sigorta_Gec.transform.position.x,Sigorta_Gec.transform.position.y,3f);
 				if(KartSiraNo!=0)
 				{
-					for (int i=0; i<deste.Length; i++) {
-						deste[i] = deste2[i];
-					}
 					DestroyObject(Olusan[3]);
 					Olusan[3]=null;
 					bitisNoktasimasa=0.4f;
@@ -964,6 +961,9 @@ public class newBlackJack : MonoBehaviour {
 					HesaplaMasa();
 					puan2=masa;
 					puantext2.text=""+puan2;
+					for (int i=0; i<deste.Length; i++) {
+						deste[i] = deste2[i];
+					}
 					KartSiraNo=0;
 				}
 				else{

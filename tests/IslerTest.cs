@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
@@ -102,9 +101,9 @@ public class IslerTest {
 	[Fact]
 	public void Yirmibir_eli_bitirir_bahis_artı_yarisini_oder() {
 		using var m=new Masa(100);
-		var tablo=m.Dagit(new[]{"10","10","10"},1,9,0,0);
+		var tablo=m.Dagit(new[]{"10","10","10"},1,9,0,0,7);
 		Assert.Contains("player 21: A♠ K♠",tablo);
-		Assert.Matches(new Regex("dealer \\d+: 9♠ \\S+\n"),tablo);
+		Assert.Contains("dealer 16: 9♠ 7♠\n",tablo);
 		Assert.Contains("panels: Kazandın | BlackJack",tablo);
 		Assert.StartsWith("Kasa : 115   bet 30",tablo);
 	}
