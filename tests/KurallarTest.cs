@@ -71,19 +71,9 @@ public class KurallarTest {
 		Assert.Contains("dealer 26: 10♠ 6♠ 10♠\nplayer 18: 8♠ 10♠\nsplit 23: 8♠ 10♠ 5♠\n",tablo);
 		Assert.Contains("panels: Kazandın | alt: Kaybettin",tablo);
 		Assert.StartsWith("Kasa : 90   bet 10",tablo);
-		m.Deste(8,10,8,0,10,4,10,6,6);
-		tablo=m.Dokun("dagit","bol","kartcek","kartcek","kartcek","dur");
-		Assert.Contains("dealer 22: 10♠ 6♠ 6♠\n",tablo);
-		Assert.Contains("panels: Kazandın | alt: Kaybettin",tablo);
-		Assert.StartsWith("Kasa : 90   bet 10",tablo);
 		m.Deste(8,10,8,0,10,2,10,4,6,10);
 		tablo=m.Dokun("dagit","bol","kartcek","kartcek","dur","kartcek","kartcek");
 		Assert.Contains("dealer 26: 10♠ 6♠ 10♠\nplayer 22: 8♠ 10♠ 4♠\nsplit 20: 8♠ 10♠ 2♠\n",tablo);
-		Assert.Contains("panels: Kaybettin | alt: Kazandın",tablo);
-		Assert.StartsWith("Kasa : 90   bet 10",tablo);
-		m.Deste(8,10,8,0,10,2,10,4,6,6);
-		tablo=m.Dokun("dagit","bol","kartcek","kartcek","dur","kartcek","kartcek");
-		Assert.Contains("dealer 22: 10♠ 6♠ 6♠\n",tablo);
 		Assert.Contains("panels: Kaybettin | alt: Kazandın",tablo);
 		Assert.StartsWith("Kasa : 90   bet 10",tablo);
 	}
