@@ -348,7 +348,7 @@ public class newBlackJack : MonoBehaviour {
 		}
 		// At the end, the saved balance is kasa plus the stake on the table, and bahisbuton resets
 		// so chip taps are checked against the settled kasa again.
-		if(BahisDegerAzalt<=00){
+		if(BahisDegerAzalt<=0){
 			kasazamankontrolazalt=false;
 			azalt=false;
 			bahisbuton=0;
