@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>One test a job of ../shared/JOBS.md, through the start's scene and taps.</summary>
+/// <summary>One test a job of the table, through the start's scene and taps.</summary>
 public class IslerTest {
 	[Fact]
 	public void Baslangic_dili_sesi_zemini_ve_kasayi_geri_yukler() {
