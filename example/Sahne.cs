@@ -18,7 +18,7 @@ public class Sahne {
 		// set, the rest zero. (The runtime runs a type initializer once only.)
 		PlayerLoop.Clear();
 		foreach(var alan in typeof(newBlackJack).GetFields(BindingFlags.Static|BindingFlags.Public|BindingFlags.NonPublic)){
-			alan.SetValue(null,alan.FieldType.IsValueType ? Activator.CreateInstance(alan.FieldType) : null);
+			alan.SetValue(null,null);
 		}
 		newBlackJack.dagit=true;
 		if(tohum!=null){
